@@ -1278,10 +1278,9 @@ namespace MHGS
                         line += "○";
                     }
                     index++;
-                    // A part with 0 slots adds no line break here, so the next part follows on the
-                    // same line.
                     if (j < equipSet.Equips[i].Slot - 1) { line += "\t"; } else { line += "\r\n"; }
                 }
+                if (equipSet.Equips[i].Slot == 0) { line += "\r\n"; }
                 text += line;
             }
 

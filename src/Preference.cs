@@ -30,7 +30,7 @@ namespace MHGS
         {
             // A missing file gives the default without calling the API, which would otherwise also
             // return the empty default.
-            if (!File.Exists(iniFileName))
+            if (!File.Exists(iniFileName.Replace('\\', Path.DirectorySeparatorChar)))
             {
                 return defVal;
             }
@@ -51,7 +51,7 @@ namespace MHGS
         }
 
         public static long GetIniDataNum(string iniFileName, string section,
-            string keyName, int defVal)
+            string keyName, long defVal)
         {
             string iniVal = GetIniDataString(iniFileName, section, keyName, defVal.ToString());
             // Throws FormatException if the stored text is not a whole number, for example "12a";
