@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,17 +34,195 @@ namespace MHGS.Tests
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "攻撃", 2);
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "達人", 2);
                 Button find = Ui.Get<Button>(form, "buttonFind");
-                DateTime start = DateTime.Now;
                 find.PerformClick();
                 Assert.Equal("中止", find.Text);
                 Ui.Pump(() => find.Text == "検索");
                 ListView results = Ui.Get<ListView>(form, "listViewResult");
-                Console.WriteLine("results " + results.Items.Count + " in " + (DateTime.Now - start));
                 Assert.NotEmpty(results.Items);
                 results.Items[0].Selected = true;
                 string detail = Ui.Get<TextBox>(form, "textBoxResult").Text;
                 Assert.Contains("攻撃力UP【大】\t攻撃(", detail);
                 Assert.Contains("見切り+2\t達人(", detail);
+                form.Close();
+            });
+        }
+    
+        static string[] Texts(ListView list, int column = 0)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+        }
+
+        static string TempFile(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
+        }
+
+        [Fact]
+        public void WantedSkillsFollowTreeAndTierClicks()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.OpenMain();
+                ListView tiers = Ui.Get<ListView>(form, "listViewActSkill");
+                ListView wanted = Ui.Get<ListView>(form, "listViewRequestSkill");
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseClick", "攻撃", 1);
+                Assert.Equal(new[] { "攻撃力UP【大】", "攻撃力UP【中】", "攻撃力UP【小】", "攻撃力DOWN【小】" }, Texts(tiers));
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "攻撃", 2);
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "攻撃", 2);
+                Assert.Equal(new[] { "20" }, Texts(wanted, 1));
+                Ui.Select(tiers, "攻撃力UP【小】");
+                Ui.Click(form, "listViewActSkill_DoubleClick");
+                Assert.Equal(new[] { "攻撃力UP【小】" }, Texts(wanted));
+                Assert.Equal(new[] { "10" }, Texts(wanted, 1));
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "聴覚保護", 2);
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "防御", 2);
+                Assert.Equal(new[] { "攻撃力UP【小】", "防御力UP【中】", "高級耳栓" }, Texts(wanted));
+                Ui.Select(wanted, "防御力UP【中】");
+                Ui.Click(form, "buttonDeleteRequestSkill_Click");
+                Assert.Equal(new[] { "攻撃力UP【小】", "高級耳栓" }, Texts(wanted));
+                Ui.Click(form, "buttonDeleteAllRequestSkill_Click");
+                Assert.Empty(wanted.Items);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void WantedSkillFileRoundTrips()
+        {
+            Ui.Run(() =>
+            {
+                string file = TempFile(".req");
+                MainForm form = Ui.OpenMain();
+                ListView wanted = Ui.Get<ListView>(form, "listViewRequestSkill");
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "達人", 2);
+                Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "気絶", 2);
+                Ui.Call(form, "SaveREQ", file);
+                Assert.Equal("達人,15\n気絶,10\n", File.ReadAllText(file, Encoding.GetEncoding("shift_jis")).Replace("\r", ""));
+                Ui.Click(form, "buttonDeleteAllRequestSkill_Click");
+                Ui.Call(form, "SetRequestSkill", Ui.Call(form, "LoadCsv", file));
+                Assert.Equal(new[] { "見切り+2", "気絶無効" }, Texts(wanted));
+                Assert.Equal(new[] { "15", "10" }, Texts(wanted, 1));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void HidenJewelsAreListedAndFixedFiveAtMost()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.OpenMain();
+                ListBox hiden = Ui.Get<ListBox>(form, "listBoxHiden");
+                ListView jewels = Ui.Get<ListView>(form, "listViewHidenSel");
+                ListView fixedJewels = Ui.Get<ListView>(form, "listViewFixedJewel");
+                form.AddFixJewel("攻撃珠");
+                hiden.SelectedItem = "片手剣技";
+                Ui.Call(form, "listBoxHiden_MouseClick", null, Ui.Mouse(clicks: 1));
+                Assert.Equal(new[] { "朱雀", "玄武", "白虎" }, Texts(jewels));
+                Assert.Equal(new[] { "攻撃", "防御", "達人" }, Texts(jewels, 1));
+                Ui.Select(jewels, "白虎");
+                for (int i = 0; i < 6; i++) { Ui.Call(form, "listViewHidenSel_MouseDoubleClick", null, Ui.Mouse()); }
+                Assert.Equal(5, Texts(fixedJewels).Count(n => n == "片手剣技珠・白虎"));
+                Assert.Equal(6, fixedJewels.Items.Count);
+                hiden.SelectedItem = "大剣技";
+                Ui.Call(form, "listBoxHiden_MouseClick", null, Ui.Mouse(clicks: 1));
+                Ui.Select(jewels, "青龍");
+                Ui.Call(form, "listViewHidenSel_MouseDoubleClick", null, Ui.Mouse());
+                Assert.Equal(new[] { "大剣技珠・青龍", "攻撃珠" }, Texts(fixedJewels));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void FixedEquipmentFillsRowsAndSumsSkills()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.OpenMain();
+                ListView equips = Ui.Get<ListView>(form, "listViewFixedEquip");
+                ListView jewels = Ui.Get<ListView>(form, "listViewFixedJewel");
+                ListView skills = Ui.Get<ListView>(form, "listViewFixedActSkill");
+                Func<string, string> points = name =>
+                    skills.Items.Cast<ListViewItem>().Where(i => i.Text == name).Select(i => i.SubItems[1].Text + "/" + i.SubItems[2].Text).SingleOrDefault();
+                form.SetFixEquip(0, "烈火ヘルム");
+                form.SetFixEquip(5, "攻撃のカフ");
+                form.AddFixJewel("片手剣技珠・朱雀");
+                form.AddFixJewel("攻撃珠");
+                Assert.Equal(new[] { "頭", "烈火ヘルム", "(烈)", "3", "攻撃+5(0)", "匠+3(0)" },
+                             equips.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text));
+                Assert.Equal("攻撃のカフ", equips.Items[5].SubItems[1].Text);
+                Assert.Equal("攻撃力UP【小】/11", points("攻撃"));
+                Assert.Equal("/-1", points("防御"));
+                equips.Items[0].Selected = true;
+                Ui.Click(form, "buttonDeleteFixEquip_Click");
+                Assert.Single(equips.Items[0].SubItems);
+                Assert.Equal("/6", points("攻撃"));
+                Ui.Select(jewels, "攻撃珠");
+                Ui.Call(form, "削除ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "片手剣技珠・朱雀" }, Texts(jewels));
+                Assert.Equal("/5", points("攻撃"));
+                Ui.Click(form, "buttonDeleteAllFixEquip_Click");
+                Assert.All(equips.Items.Cast<ListViewItem>(), i => Assert.Null(i.Tag));
+                Assert.Equal("/2", points("攻撃"));
+                Ui.Click(form, "buttonDeleteAllFixJewel_Click");
+                Assert.Empty(jewels.Items);
+                Assert.Empty(skills.Items);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void FixedEquipmentFileRoundTrips()
+        {
+            Ui.Run(() =>
+            {
+                string file = TempFile(".feq");
+                MainForm form = Ui.OpenMain();
+                ListView equips = Ui.Get<ListView>(form, "listViewFixedEquip");
+                form.SetFixEquip(1, "疾風メイル");
+                form.SetFixEquip(4, "骨グリーヴ");
+                form.SetFixEquip(5, "達人のカフ");
+                form.AddFixJewel("片手剣技珠・白虎");
+                form.AddFixJewel("達人珠");
+                Ui.Call(form, "SaveFEQ", file);
+                Ui.Click(form, "buttonDeleteAllFixEquip_Click");
+                Ui.Click(form, "buttonDeleteAllFixJewel_Click");
+                Ui.Call(form, "LoadFEQ", file);
+                Assert.Equal(new[] { null, "疾風メイル", null, null, "骨グリーヴ", "達人のカフ" },
+                             equips.Items.Cast<ListViewItem>().Select(i => i.Tag == null ? null : i.Tag.ToString()));
+                Assert.Equal(new[] { "片手剣技珠・白虎", "達人珠" }, Texts(Ui.Get<ListView>(form, "listViewFixedJewel")));
+                form.Close();
+            });
+        }
+
+        const string RowA = "疾風ヘルム,烈火メイル,疾風アーム,試作コイル,疾風グリーヴ,攻撃のカフ,片手剣技珠・朱雀,達人珠,攻撃珠,達人珠,達人珠,";
+        const string RowB = "烈火ヘルム,疾風メイル,疾風アーム,疾風コイル,疾風グリーヴ,達人のカフ,片手剣技珠・朱雀,達人珠,";
+
+        /// <summary>A results file in the layout 保存 writes, read back through LoadResult.</summary>
+        static void LoadResults(MainForm form)
+        {
+            string file = TempFile(".txt");
+            File.WriteAllText(file, "[RequestSkill]\r\n攻撃,15,達人,10,\r\n[FixedEquipSet]\r\n-,疾風メイル,-,-,-,達人のカフ,片手剣技珠・朱雀,\r\n[Result]\r\n" +
+                RowA + "\r\n" + RowB + "\r\n", Encoding.GetEncoding("shift_jis"));
+            Assert.True((bool)Ui.Call(form, "LoadResult", file));
+        }
+
+        [Fact]
+        public void ResultsFileRestoresWantedSkillsFixedSetAndRows()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.OpenMain();
+                LoadResults(form);
+                Assert.Equal(new[] { "攻撃力UP【中】", "見切り+1" }, Texts(Ui.Get<ListView>(form, "listViewRequestSkill")));
+                ListView equips = Ui.Get<ListView>(form, "listViewFixedEquip");
+                Assert.Equal(new[] { null, "疾風メイル", null, null, null, "達人のカフ" },
+                             equips.Items.Cast<ListViewItem>().Select(i => i.Tag == null ? null : i.Tag.ToString()));
+                Assert.Equal(new[] { "片手剣技珠・朱雀" }, Texts(Ui.Get<ListView>(form, "listViewFixedJewel")));
+                ListView results = Ui.Get<ListView>(form, "listViewResult");
+                Assert.Equal(new[] { "1", "5" }, Texts(results));
+                Assert.Equal(new[] { "疾風ヘルム", "烈火ヘルム" }, Texts(results, 2));
+                Assert.Equal(new[] { "攻撃のカフ", "達人のカフ" }, Texts(results, 7));
                 form.Close();
             });
         }
