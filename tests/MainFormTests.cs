@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -223,6 +224,70 @@ namespace MHGS.Tests
                 Assert.Equal(new[] { "1", "5" }, Texts(results));
                 Assert.Equal(new[] { "疾風ヘルム", "烈火ヘルム" }, Texts(results, 2));
                 Assert.Equal(new[] { "攻撃のカフ", "達人のカフ" }, Texts(results, 7));
+                form.Close();
+            });
+        }
+    
+        /// <summary>Clicks a cell of a result row as the mouse does, before a context menu item.</summary>
+        static void ClickCell(MainForm form, ListView results, string ext, int column)
+        {
+            ListViewItem item = Ui.Select(results, ext);
+            Rectangle cell = item.SubItems[column].Bounds;
+            Ui.Call(form, "listViewResult_MouseClick", results, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0));
+        }
+
+        static string[] Fixed(MainForm form)
+        {
+            return Ui.Get<ListView>(form, "listViewFixedEquip").Items.Cast<ListViewItem>().Select(i => i.Tag == null ? "-" : i.Tag.ToString())
+                .Concat(Texts(Ui.Get<ListView>(form, "listViewFixedJewel"))).ToArray();
+        }
+
+        [Fact]
+        public void ResultRowsShowDetailSortAndFeedTheContextMenu()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.OpenMain();
+                LoadResults(form);
+                ListView results = Ui.Get<ListView>(form, "listViewResult");
+                TextBox detail = Ui.Get<TextBox>(form, "textBoxResult");
+                Ui.Select(results, "1");
+                Assert.Equal("武\tスロット数：0\t\r\n頭\t疾風ヘルム\t\r\n胴\t烈火メイル\t片手剣技珠・朱雀\t攻撃珠\r\n" +
+                             "腕\t疾風アーム\t達人珠\t達人珠\r\n腰\t試作コイル\t達人珠\r\n足\t疾風グリーヴ\t○\r\nカフ\t攻撃のカフ\r\n" +
+                             "\r\n◆スキル：\r\n攻撃力UP【中】\t攻撃(15)\r\n見切り+1\t達人(14)\r\n×\t匠(0)\r\n×\t防御(-6)\r\n" +
+                             "×\t聴覚保護(5)\r\n×\t片手剣技(2)\r\n", detail.Text);
+                Ui.Click(form, "buttonCopy_Click");
+                Assert.Equal(detail.Text, Clipboard.GetText());
+
+                Ui.Call(form, "listViewResult_ColumnClick", results, new ColumnClickEventArgs(0));
+                Assert.Equal(new[] { "1", "5" }, Texts(results));
+                Ui.Call(form, "listViewResult_ColumnClick", results, new ColumnClickEventArgs(0));
+                Assert.Equal(new[] { "5", "1" }, Texts(results));
+
+                // 非表示に設定 on a head cell hides every row with that head, すべて表示 brings it back.
+                ClickCell(form, results, "1", 2);
+                Ui.Call(form, "toolStripMenuItemFilter_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "5" }, Texts(results));
+                Ui.Click(form, "buttonAll_Click");
+                Assert.Equal(2, results.Items.Count);
+
+                ClickCell(form, results, "1", 2);
+                Ui.Call(form, "ToolStripMenuItemOmit_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "疾風ヘルム" }, form.ListOmitEquip[0].Select(e => e.Name));
+                Assert.Empty(form.ListOmitEquip[1]);
+
+                // 固定装備に登録: a piece's cell fixes that piece, the count columns the whole set.
+                ClickCell(form, results, "1", 2);
+                Ui.Call(form, "toolStripMenuItemSetFixEquip_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "疾風ヘルム", "疾風メイル", "-", "-", "-", "達人のカフ", "片手剣技珠・朱雀" }, Fixed(form));
+                ClickCell(form, results, "1", 0);
+                Ui.Call(form, "toolStripMenuItemSetFixEquip_Click", null, EventArgs.Empty);
+                string[] setA = { "疾風ヘルム", "烈火メイル", "疾風アーム", "試作コイル", "疾風グリーヴ", "攻撃のカフ",
+                                  "片手剣技珠・朱雀", "攻撃珠", "達人珠", "達人珠", "達人珠" };
+                Assert.Equal(setA, Fixed(form));
+                ClickCell(form, results, "5", 3);
+                Ui.Call(form, "toolStripMenuItemSetFixEquipExceptJewel_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "烈火ヘルム", "疾風メイル", "疾風アーム", "疾風コイル", "疾風グリーヴ", "達人のカフ" }.Concat(setA.Skip(6)), Fixed(form));
                 form.Close();
             });
         }
