@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MHGS.Tests
@@ -41,6 +44,51 @@ namespace MHGS.Tests
             Assert.Equal("x", Preference.GetIniDataString(ini, "None", "Width", "x"));
             Assert.True(File.Exists(Path.Combine(dir, "MHGS.ini")));
             Directory.Delete(dir, true);
+        }
+    
+        static IComparer Comparer(string name, params object[] args)
+        {
+            return (IComparer)Activator.CreateInstance(typeof(MasterData).Assembly.GetType("MHGS." + name), args);
+        }
+
+        static string[] Sort(IComparer comparer, IEnumerable<ListViewItem> items, Func<ListViewItem, string> text)
+        {
+            List<ListViewItem> list = items.ToList();
+            list.Sort(comparer.Compare);
+            return list.Select(text).ToArray();
+        }
+
+        [Fact]
+        public void ListViewItemComparerSortsNumbersAsNumbersAndEmptyCellsLast()
+        {
+            Func<SortOrder, string[], string[]> sort = (order, cells) => Sort(
+                Comparer("ListViewItemComparer", 1, order),
+                cells.Select(c => c == null ? new ListViewItem("x") : new ListViewItem(new[] { "x", c })),
+                i => i.SubItems.Count > 1 ? i.SubItems[1].Text : null);
+            Assert.Equal(new[] { "2", "10" }, sort(SortOrder.Ascending, new[] { "10", "2" }));
+            Assert.Equal(new[] { "10", "2" }, sort(SortOrder.Descending, new[] { "2", "10" }));
+            // A text cell makes the pair compare as text; empty cells, then rows without the column, stay last.
+            Assert.Equal(new[] { "10", "abc", "", null }, sort(SortOrder.Ascending, new[] { null, "", "abc", "10" }));
+            Assert.Equal(new[] { "abc", "10", "", null }, sort(SortOrder.Descending, new[] { "", null, "10", "abc" }));
+        }
+
+        [Fact]
+        public void FixedListComparersPutHidenJewelsAndActiveSkillsFirst()
+        {
+            var master = new MasterData();
+            master.LoadDat(AppDomain.CurrentDomain.BaseDirectory + "/");
+            string[] hiden = { "片手剣技珠・玄武", "大剣技珠・青龍" };
+            string[] normal = { "剛力珠", "攻撃珠" };
+            Func<IEnumerable<ListViewItem>> jewels = () => new[] { "剛力珠", "大剣技珠・青龍", "攻撃珠", "片手剣技珠・玄武" }
+                .Select(n => new ListViewItem(n) { Tag = master.ListJewel.Find(j => j.Name == n) });
+            Assert.Equal(hiden.OrderBy(n => n).Concat(normal.OrderBy(n => n)),
+                         Sort(Comparer("ListViewFixJewelComparer", master.ListSkillHiden), jewels(), i => i.Text));
+            Assert.Equal(hiden.Concat(normal).OrderBy(n => n), Sort(Comparer("ListViewFixJewelComparer"), jewels(), i => i.Text));
+
+            Func<string, int, ListViewItem> skill = (name, point) =>
+                new ListViewItem(name) { Tag = new SkillData(master.ListSkill.Find(s => s.Name == name)) { Point = point } };
+            Assert.Equal(new[] { "達人", "防御", "攻撃", "匠" },
+                         Sort(Comparer("ListViewFixSkillComparer"), new[] { skill("匠", 0), skill("攻撃", 5), skill("防御", 10), skill("達人", 10) }, i => i.Text));
         }
     }
 }
