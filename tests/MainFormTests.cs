@@ -179,7 +179,6 @@ namespace MHGS.Tests
             {
                 string file = TempFile(".feq");
                 MainForm form = Ui.OpenMain();
-                ListView equips = Ui.Get<ListView>(form, "listViewFixedEquip");
                 form.SetFixEquip(1, "疾風メイル");
                 form.SetFixEquip(4, "骨グリーヴ");
                 form.SetFixEquip(5, "達人のカフ");
@@ -189,9 +188,7 @@ namespace MHGS.Tests
                 Ui.Click(form, "buttonDeleteAllFixEquip_Click");
                 Ui.Click(form, "buttonDeleteAllFixJewel_Click");
                 Ui.Call(form, "LoadFEQ", file);
-                Assert.Equal(new[] { null, "疾風メイル", null, null, "骨グリーヴ", "達人のカフ" },
-                             equips.Items.Cast<ListViewItem>().Select(i => i.Tag == null ? null : i.Tag.ToString()));
-                Assert.Equal(new[] { "片手剣技珠・白虎", "達人珠" }, Texts(Ui.Get<ListView>(form, "listViewFixedJewel")));
+                Assert.Equal(new[] { "-", "疾風メイル", "-", "-", "骨グリーヴ", "達人のカフ", "片手剣技珠・白虎", "達人珠" }, Fixed(form));
                 form.Close();
             });
         }
@@ -216,10 +213,7 @@ namespace MHGS.Tests
                 MainForm form = Ui.OpenMain();
                 LoadResults(form);
                 Assert.Equal(new[] { "攻撃力UP【中】", "見切り+1" }, Texts(Ui.Get<ListView>(form, "listViewRequestSkill")));
-                ListView equips = Ui.Get<ListView>(form, "listViewFixedEquip");
-                Assert.Equal(new[] { null, "疾風メイル", null, null, null, "達人のカフ" },
-                             equips.Items.Cast<ListViewItem>().Select(i => i.Tag == null ? null : i.Tag.ToString()));
-                Assert.Equal(new[] { "片手剣技珠・朱雀" }, Texts(Ui.Get<ListView>(form, "listViewFixedJewel")));
+                Assert.Equal(new[] { "-", "疾風メイル", "-", "-", "-", "達人のカフ", "片手剣技珠・朱雀" }, Fixed(form));
                 ListView results = Ui.Get<ListView>(form, "listViewResult");
                 Assert.Equal(new[] { "1", "5" }, Texts(results));
                 Assert.Equal(new[] { "疾風ヘルム", "烈火ヘルム" }, Texts(results, 2));
