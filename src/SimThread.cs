@@ -270,6 +270,24 @@ namespace MHGS
             return (countRT > CountRT || free < 0) ? null : points;
         }
 
+        /// <summary>
+        /// The added jewels of the smallest size that make the set qualify: the first such fill,
+        /// or every one when all is set; empty when none fits.
+        /// </summary>
+        private List<int[]> SmallestFills(int[] pick, int cuff, bool all)
+        {
+            List<int[]> listFound = new List<int[]>();
+            int free;
+            int[] points = SumPoints(pick, cuff, out free);
+            if (points == null) { return listFound; }
+            for (int size = LowerBound(points); size <= free && listFound.Count == 0; size++)
+            {
+                int[] picked = new int[size];
+                if (FillJewel(points, 0, picked, size, all ? listFound : null)) { listFound.Add(picked); }
+            }
+            return listFound;
+        }
+
         private EquipSet MakeSet(int[] pick, int cuff, int[] picked)
         {
             EquipSet equipSet = new EquipSet();
@@ -314,17 +332,9 @@ namespace MHGS
                         rest /= _listEquip[i].Count;
                     }
 
-                    int free;
-                    int[] points = SumPoints(pick, cuff, out free);
-                    if (points == null) { continue; }
-                    for (int size = LowerBound(points); size <= free; size++)
+                    foreach (int[] picked in SmallestFills(pick, cuff, false))
                     {
-                        int[] picked = new int[size];
-                        if (FillJewel(points, 0, picked, size, null))
-                        {
-                            Report(MakeSet(pick, cuff, picked), Interlocked.Read(ref _count), _total);
-                            break;
-                        }
+                        Report(MakeSet(pick, cuff, picked), Interlocked.Read(ref _count), _total);
                     }
                 }
                 long count = Interlocked.Add(ref _count, last - first);
@@ -343,18 +353,9 @@ namespace MHGS
             long found = 0;
             for (int cuff = 0; cuff < _listCuff.Count && !_abort; cuff++)
             {
-                int free;
-                int[] points = SumPoints(pick, cuff, out free);
-                if (points == null) { continue; }
-                for (int size = LowerBound(points); size <= free; size++)
+                foreach (int[] picked in SmallestFills(pick, cuff, true))
                 {
-                    List<int[]> listFound = new List<int[]>();
-                    FillJewel(points, 0, new int[size], size, listFound);
-                    foreach (int[] picked in listFound)
-                    {
-                        Report(MakeSet(pick, cuff, picked), ++found, -5);
-                    }
-                    if (listFound.Count > 0) { break; }
+                    Report(MakeSet(pick, cuff, picked), ++found, -5);
                 }
             }
             Finish(-5);
