@@ -48,11 +48,6 @@ namespace MHGS.Tests
             });
         }
     
-        static string[] Texts(ListView list, int column = 0)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
-        }
-
         static string TempFile(string name)
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
@@ -67,20 +62,20 @@ namespace MHGS.Tests
                 ListView tiers = Ui.Get<ListView>(form, "listViewActSkill");
                 ListView wanted = Ui.Get<ListView>(form, "listViewRequestSkill");
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseClick", "攻撃", 1);
-                Assert.Equal(new[] { "攻撃力UP【大】", "攻撃力UP【中】", "攻撃力UP【小】", "攻撃力DOWN【小】" }, Texts(tiers));
+                Assert.Equal(new[] { "攻撃力UP【大】", "攻撃力UP【中】", "攻撃力UP【小】", "攻撃力DOWN【小】" }, Ui.Texts(tiers));
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "攻撃", 2);
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "攻撃", 2);
-                Assert.Equal(new[] { "20" }, Texts(wanted, 1));
+                Assert.Equal(new[] { "20" }, Ui.Texts(wanted, 1));
                 Ui.Select(tiers, "攻撃力UP【小】");
                 Ui.Click(form, "listViewActSkill_DoubleClick");
-                Assert.Equal(new[] { "攻撃力UP【小】" }, Texts(wanted));
-                Assert.Equal(new[] { "10" }, Texts(wanted, 1));
+                Assert.Equal(new[] { "攻撃力UP【小】" }, Ui.Texts(wanted));
+                Assert.Equal(new[] { "10" }, Ui.Texts(wanted, 1));
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "聴覚保護", 2);
                 Ui.ClickNode(form, "treeViewSkillSelect_NodeMouseDoubleClick", "防御", 2);
-                Assert.Equal(new[] { "攻撃力UP【小】", "防御力UP【中】", "高級耳栓" }, Texts(wanted));
+                Assert.Equal(new[] { "攻撃力UP【小】", "防御力UP【中】", "高級耳栓" }, Ui.Texts(wanted));
                 Ui.Select(wanted, "防御力UP【中】");
                 Ui.Click(form, "buttonDeleteRequestSkill_Click");
-                Assert.Equal(new[] { "攻撃力UP【小】", "高級耳栓" }, Texts(wanted));
+                Assert.Equal(new[] { "攻撃力UP【小】", "高級耳栓" }, Ui.Texts(wanted));
                 Ui.Click(form, "buttonDeleteAllRequestSkill_Click");
                 Assert.Empty(wanted.Items);
                 form.Close();
@@ -101,8 +96,8 @@ namespace MHGS.Tests
                 Assert.Equal("達人,15\n気絶,10\n", File.ReadAllText(file, Encoding.GetEncoding("shift_jis")).Replace("\r", ""));
                 Ui.Click(form, "buttonDeleteAllRequestSkill_Click");
                 Ui.Call(form, "SetRequestSkill", Ui.Call(form, "LoadCsv", file));
-                Assert.Equal(new[] { "見切り+2", "気絶無効" }, Texts(wanted));
-                Assert.Equal(new[] { "15", "10" }, Texts(wanted, 1));
+                Assert.Equal(new[] { "見切り+2", "気絶無効" }, Ui.Texts(wanted));
+                Assert.Equal(new[] { "15", "10" }, Ui.Texts(wanted, 1));
                 form.Close();
             });
         }
@@ -119,17 +114,17 @@ namespace MHGS.Tests
                 form.AddFixJewel("攻撃珠");
                 hiden.SelectedItem = "片手剣技";
                 Ui.Call(form, "listBoxHiden_MouseClick", null, Ui.Mouse(clicks: 1));
-                Assert.Equal(new[] { "朱雀", "玄武", "白虎" }, Texts(jewels));
-                Assert.Equal(new[] { "攻撃", "防御", "達人" }, Texts(jewels, 1));
+                Assert.Equal(new[] { "朱雀", "玄武", "白虎" }, Ui.Texts(jewels));
+                Assert.Equal(new[] { "攻撃", "防御", "達人" }, Ui.Texts(jewels, 1));
                 Ui.Select(jewels, "白虎");
                 for (int i = 0; i < 6; i++) { Ui.Call(form, "listViewHidenSel_MouseDoubleClick", null, Ui.Mouse()); }
-                Assert.Equal(5, Texts(fixedJewels).Count(n => n == "片手剣技珠・白虎"));
+                Assert.Equal(5, Ui.Texts(fixedJewels).Count(n => n == "片手剣技珠・白虎"));
                 Assert.Equal(6, fixedJewels.Items.Count);
                 hiden.SelectedItem = "大剣技";
                 Ui.Call(form, "listBoxHiden_MouseClick", null, Ui.Mouse(clicks: 1));
                 Ui.Select(jewels, "青龍");
                 Ui.Call(form, "listViewHidenSel_MouseDoubleClick", null, Ui.Mouse());
-                Assert.Equal(new[] { "大剣技珠・青龍", "攻撃珠" }, Texts(fixedJewels));
+                Assert.Equal(new[] { "大剣技珠・青龍", "攻撃珠" }, Ui.Texts(fixedJewels));
                 form.Close();
             });
         }
@@ -160,7 +155,7 @@ namespace MHGS.Tests
                 Assert.Equal("/6", points("攻撃"));
                 Ui.Select(jewels, "攻撃珠");
                 Ui.Call(form, "削除ToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "片手剣技珠・朱雀" }, Texts(jewels));
+                Assert.Equal(new[] { "片手剣技珠・朱雀" }, Ui.Texts(jewels));
                 Assert.Equal("/5", points("攻撃"));
                 Ui.Click(form, "buttonDeleteAllFixEquip_Click");
                 Assert.All(equips.Items.Cast<ListViewItem>(), i => Assert.Null(i.Tag));
@@ -212,12 +207,12 @@ namespace MHGS.Tests
             {
                 MainForm form = Ui.OpenMain();
                 LoadResults(form);
-                Assert.Equal(new[] { "攻撃力UP【中】", "見切り+1" }, Texts(Ui.Get<ListView>(form, "listViewRequestSkill")));
+                Assert.Equal(new[] { "攻撃力UP【中】", "見切り+1" }, Ui.Texts(Ui.Get<ListView>(form, "listViewRequestSkill")));
                 Assert.Equal(new[] { "-", "疾風メイル", "-", "-", "-", "達人のカフ", "片手剣技珠・朱雀" }, Fixed(form));
                 ListView results = Ui.Get<ListView>(form, "listViewResult");
-                Assert.Equal(new[] { "1", "5" }, Texts(results));
-                Assert.Equal(new[] { "疾風ヘルム", "烈火ヘルム" }, Texts(results, 2));
-                Assert.Equal(new[] { "攻撃のカフ", "達人のカフ" }, Texts(results, 7));
+                Assert.Equal(new[] { "1", "5" }, Ui.Texts(results));
+                Assert.Equal(new[] { "疾風ヘルム", "烈火ヘルム" }, Ui.Texts(results, 2));
+                Assert.Equal(new[] { "攻撃のカフ", "達人のカフ" }, Ui.Texts(results, 7));
                 form.Close();
             });
         }
@@ -233,7 +228,7 @@ namespace MHGS.Tests
         static string[] Fixed(MainForm form)
         {
             return Ui.Get<ListView>(form, "listViewFixedEquip").Items.Cast<ListViewItem>().Select(i => i.Tag == null ? "-" : i.Tag.ToString())
-                .Concat(Texts(Ui.Get<ListView>(form, "listViewFixedJewel"))).ToArray();
+                .Concat(Ui.Texts(Ui.Get<ListView>(form, "listViewFixedJewel"))).ToArray();
         }
 
         [Fact]
@@ -254,14 +249,14 @@ namespace MHGS.Tests
                 Assert.Equal(detail.Text, Clipboard.GetText());
 
                 Ui.Call(form, "listViewResult_ColumnClick", results, new ColumnClickEventArgs(0));
-                Assert.Equal(new[] { "1", "5" }, Texts(results));
+                Assert.Equal(new[] { "1", "5" }, Ui.Texts(results));
                 Ui.Call(form, "listViewResult_ColumnClick", results, new ColumnClickEventArgs(0));
-                Assert.Equal(new[] { "5", "1" }, Texts(results));
+                Assert.Equal(new[] { "5", "1" }, Ui.Texts(results));
 
                 // 非表示に設定 on a head cell hides every row with that head, すべて表示 brings it back.
                 ClickCell(form, results, "1", 2);
                 Ui.Call(form, "toolStripMenuItemFilter_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "5" }, Texts(results));
+                Assert.Equal(new[] { "5" }, Ui.Texts(results));
                 Ui.Click(form, "buttonAll_Click");
                 Assert.Equal(2, results.Items.Count);
 

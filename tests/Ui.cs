@@ -82,6 +82,11 @@ namespace MHGS.Tests
             return new MouseEventArgs(button, clicks, 0, 0, 0);
         }
 
+        public static string[] Texts(ListView list, int column = 0)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+        }
+
         /// <summary>Selects the one row whose first column reads text.</summary>
         public static ListViewItem Select(ListView list, string text)
         {

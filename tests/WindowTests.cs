@@ -16,11 +16,6 @@ namespace MHGS.Tests
             return list.Items.Cast<object>().Select(o => o.ToString()).ToArray();
         }
 
-        static string[] Texts(ListView list, int column = 1)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
-        }
-
         [Fact]
         public void OmitDialogMovesItemsAndTheOmitFileIsReadAtNextStart()
         {
@@ -77,13 +72,13 @@ namespace MHGS.Tests
                 dialog.Show();
                 ListView list = Ui.Get<ListView>(dialog, "listViewJewel");
                 Assert.Equal(new[] { "剛力珠", "大剣技珠・朱雀", "射撃珠", "体力珠", "片手剣技珠・朱雀", "攻撃珠", "試作珠" }.OrderBy(n => n),
-                             Texts(list, 0).OrderBy(n => n));
+                             Ui.Texts(list, 0).OrderBy(n => n));
                 Ui.Select(list, "剛力珠");
                 Ui.Call(dialog, "listViewJewel_MouseDoubleClick", null, Ui.Mouse());
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 fixedJewels.Items.Remove(fixedJewels.SelectedItems[0]);
                 main.AddFixJewel(dialog.Result.Name);
-                Assert.Equal(new[] { "片手剣技珠・朱雀", "剛力珠" }, Texts(fixedJewels, 0));
+                Assert.Equal(new[] { "片手剣技珠・朱雀", "剛力珠" }, Ui.Texts(fixedJewels, 0));
                 dialog.Close();
                 main.Close();
             });
@@ -147,24 +142,24 @@ namespace MHGS.Tests
                 Ui.Click(find, "buttonFind_Click");
                 Assert.Equal("10-11", rareMin.Text + "-" + rareMax.Text);
                 ListView head = Ui.Get<ListView>(find, "listViewHead");
-                Assert.Equal(new[] { "烈火ヘルム", "試作ヘルム" }, Texts(head));
+                Assert.Equal(new[] { "烈火ヘルム", "試作ヘルム" }, Ui.Texts(head, 1));
                 ListViewItem row = head.Items[0];
                 Assert.Equal(new[] { "1", "烈火ヘルム", "(烈)", "11", "3", "攻撃+5(0)", "匠+3(0)" },
                              row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 Assert.Equal(Color.Red, row.SubItems[5].ForeColor);
                 Assert.Equal(Color.Black, row.SubItems[6].ForeColor);
-                Assert.Equal(new[] { "攻撃のカフ", "試作のカフ" }, Texts(Ui.Get<ListView>(find, "listViewCuff")));
+                Assert.Equal(new[] { "攻撃のカフ", "試作のカフ" }, Ui.Texts(Ui.Get<ListView>(find, "listViewCuff"), 1));
                 Assert.Equal(7, Ui.Get<ListView>(find, "listViewJewel").Items.Count);
                 Ui.Call(find, "listView_ColumnClick", head, new ColumnClickEventArgs(3));
-                Assert.Equal(new[] { "試作ヘルム", "烈火ヘルム" }, Texts(head));
+                Assert.Equal(new[] { "試作ヘルム", "烈火ヘルム" }, Ui.Texts(head, 1));
 
                 rareMin.Text = "11";
                 Ui.Click(find, "buttonFind_Click");
-                Assert.Equal(new[] { "烈火ヘルム" }, Texts(head));
+                Assert.Equal(new[] { "烈火ヘルム" }, Ui.Texts(head, 1));
                 rareMin.Text = "10";
                 Ui.Get<ComboBox>(main, "comboBoxJob").SelectedIndex = 1;
                 Ui.Click(find, "buttonFind_Click");
-                Assert.Equal(new[] { "射手ヘルム", "烈火ヘルム", "試作ヘルム" }.OrderBy(n => n), Texts(head).OrderBy(n => n));
+                Assert.Equal(new[] { "射手ヘルム", "烈火ヘルム", "試作ヘルム" }.OrderBy(n => n), Ui.Texts(head, 1).OrderBy(n => n));
 
                 head.SelectedItems.Clear();
                 head.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "烈火ヘルム").Selected = true;
