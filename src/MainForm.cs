@@ -1637,6 +1637,8 @@ namespace MHGS
 				if (line != "[Result]") { throw new Exception(); }
 				// リストビュークリア
 				listViewResult.Items.Clear();
+				// 検索結果リスト生成
+				_listResult = new List<EquipSet>();
 				while ((line = tr.ReadLine()) != null)
 				{
 					EquipSet set = new EquipSet();

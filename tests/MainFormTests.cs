@@ -207,6 +207,8 @@ namespace MHGS.Tests
             {
                 MainForm form = Ui.OpenMain();
                 LoadResults(form);
+                LoadResults(form);
+                Ui.Click(form, "buttonAll_Click");
                 Assert.Equal(new[] { "攻撃力UP【中】", "見切り+1" }, Ui.Texts(Ui.Get<ListView>(form, "listViewRequestSkill")));
                 Assert.Equal(new[] { "-", "疾風メイル", "-", "-", "-", "達人のカフ", "片手剣技珠・朱雀" }, Fixed(form));
                 ListView results = Ui.Get<ListView>(form, "listViewResult");
