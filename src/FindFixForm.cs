@@ -637,8 +637,11 @@ namespace MHGS
             // tabs are added to tabControl.
             ListView listTarget = listView[this.tabControl.SelectedIndex];
 
-            // StreamWriter replaces any existing file at this fixed path.
-            TextWriter tw = new StreamWriter(@"d:\export.txt");
+            // StreamWriter replaces any existing file at this fixed path. Without drive D or the
+            // right to write there, the user is told and nothing is written.
+            TextWriter tw;
+            try { tw = new StreamWriter(@"d:\export.txt"); }
+            catch (Exception) { MessageBox.Show(@"d:\export.txt に出力できません"); return; }
 
 
 

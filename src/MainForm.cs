@@ -351,7 +351,8 @@ namespace MHGS
         private void listViewActSkill_DoubleClick(object sender, EventArgs e)
         {
             if (listViewActSkill.SelectedItems.Count != 1) { return; }
-            SkillData skillData = (SkillData)listViewActSkill.SelectedItems[0].Tag;
+            // Copied so the chosen point does not change the master skill the tree row holds.
+            SkillData skillData = new SkillData((SkillData)listViewActSkill.SelectedItems[0].Tag);
             ActSkillData actSkillData = (ActSkillData)listViewActSkill.SelectedItems[0].SubItems[1].Tag;
 
             // 発動スキルを識別して指定ポイントの必須検索スキルとして登録
@@ -410,7 +411,7 @@ namespace MHGS
 					tw.WriteLine(line);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { MessageBox.Show("保存できません"); }
 			finally
 			{
 				if(tw != null)
@@ -442,7 +443,7 @@ namespace MHGS
 					tw.WriteLine(jewel.Name);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { MessageBox.Show("保存できません"); }
 			finally
 			{
 				if(tw != null)
@@ -1489,6 +1490,11 @@ namespace MHGS
 				// セルの罫線
 				g.DrawRectangle(gridPen, r);
 			}
+			gridPen.Dispose();
+			selectedItemBrush.Dispose();
+			normalItemBrush.Dispose();
+			selectedItemTextBrush.Dispose();
+			normalItemTextBrush.Dispose();
 		}
 
 		private void listViewResult_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
@@ -1589,6 +1595,8 @@ namespace MHGS
                 {
                     SkillData skillData = MasterData.ListSkill.Find(s => s.Name == seps[i * 2]);
                     if (skillData == null) { throw new Exception(); }
+                    // Copied so the point from the file does not change master data.
+                    skillData = new SkillData(skillData);
                     skillData.Point = int.Parse(seps[i * 2 + 1]);
                     listSkillData.Add(skillData);
                 }
@@ -1721,8 +1729,9 @@ namespace MHGS
                             break;
                         }
                     }
-                    // i reaching 5 means no part had this name, so the load fails.
-                    if (i == 5) { throw new Exception(); }
+                    // i reaching 5 means no part had this name, so it is skipped and the rest are
+                    // still read.
+                    if (i == 5) { continue; }
                 }
 
                 // カフ
@@ -1732,7 +1741,7 @@ namespace MHGS
                     line = tr.ReadLine();
                     if (line.IndexOf('[') == 0) { break; }
                     CuffData data = MasterData.ListCuff.Find(o => o.Name == line);
-                    if (data == null) { throw new Exception(); }
+                    if (data == null) { continue; }
                     ListOmitCuff.Add(data);
                 }
                 // 珠
@@ -1742,7 +1751,7 @@ namespace MHGS
                     line = tr.ReadLine();
                     if (line == null) { break; }
                     JewelData data = MasterData.ListJewel.Find(o => o.Name == line);
-                    if (data == null) { throw new Exception(); }
+                    if (data == null) { continue; }
                     ListOmitJewel.Add(data);
                 }
             }
@@ -1805,7 +1814,7 @@ namespace MHGS
 			openFileDialogResult.FileName = "";
 			if (openFileDialogResult.ShowDialog() != System.Windows.Forms.DialogResult.OK) { return; }
 			string filename = openFileDialogResult.FileName;
-			LoadResult(filename);
+			if (!LoadResult(filename)) { MessageBox.Show("読込できません"); }
 		}
 
 		// 検索結果保存
@@ -1862,7 +1871,7 @@ namespace MHGS
 					tw.WriteLine(line);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { MessageBox.Show("保存できません"); }
 			finally
 			{
 				if(tw != null)

@@ -257,12 +257,13 @@ namespace MHGS
                     // left in whatever order the sort produces.
                     listP.Sort(delegate(SkillData a, SkillData b) { return b.Tag - a.Tag; });
                     // Negative point values at the front are skipped, so the mode is taken from a
-                    // non-negative value. In the example, ModeJewelPoint = 1.
-                    while(listP[0].Point < 0)
+                    // non-negative value. In the example, ModeJewelPoint = 1. A skill that jewels
+                    // only lower keeps ModeJewelPoint = 0.
+                    while(listP.Count > 0 && listP[0].Point < 0)
                     {
                         listP.RemoveAt(0);
                     }
-                    s.ModeJewelPoint = listP[0].Point;
+                    if (listP.Count > 0) { s.ModeJewelPoint = listP[0].Point; }
                 }
             }
             // LoadJewel copied MaxJewelPoint before these statistics existed, and jewel skills are

@@ -24,6 +24,23 @@ namespace MHGS.Tests
             Assert.All(master.ListJewelHiden, j => Assert.Contains(j.ListSkillData[0].Name, master.HIDEN_ALL));
             Assert.DoesNotContain(master.ListJewelNormal, j => master.HIDEN_ALL.Contains(j.ListSkillData[0].Name));
             Assert.Equal(12, master.ListJewelNormal.Count);
+
+            // A skill that jewels only lower still loads, with no mode point.
+            string dir = Path.Combine(Path.GetTempPath(), "mhgs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "dat"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sim", "dat")))
+            {
+                File.Copy(file, Path.Combine(dir, "dat", Path.GetFileName(file)));
+            }
+            string jewels = Path.Combine(dir, "dat", "Jewel.xml");
+            File.WriteAllText(jewels, File.ReadAllText(jewels).Replace("</Jewel>",
+                "<Data Name=\"体力減珠\" Job=\"共\" Class=\"(GX)\" Rare=\"4\" Slot=\"1\"><Skill Point=\"2\">攻撃</Skill><Skill Point=\"-1\">体力</Skill></Data></Jewel>"));
+            var lowered = new MasterData();
+            Assert.True(lowered.LoadDat(dir + "/"));
+            SkillData vitality = lowered.ListSkill.Find(s => s.Name == "体力");
+            Assert.Equal(-1, vitality.MaxJewelPoint);
+            Assert.Equal(0, vitality.ModeJewelPoint);
+            Directory.Delete(dir, true);
         }
 
         [Fact]

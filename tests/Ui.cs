@@ -58,6 +58,22 @@ namespace MHGS.Tests
             }
         }
 
+        /// <summary>Runs action, closing each message box it opens, and returns how many it opened.</summary>
+        public static int MessageBoxes(Action action)
+        {
+            int count = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { box.Close(); count++; }
+                };
+                timer.Start();
+                action();
+            }
+            return count;
+        }
+
         public static object Call(object target, string name, params object[] args)
         {
             MethodInfo method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)

@@ -49,8 +49,12 @@ namespace MHGS.Tests
                 main.Close();
                 Assert.Equal("[Equip]\n試作メイル\n[Cuff]\n[Jewel]\n",
                              File.ReadAllText("MHGS_DATA/OMIT.txt", Encoding.GetEncoding("shift_jis")).Replace("\r", ""));
+                // A name gone from the data is skipped; the names after it are still read.
+                File.WriteAllText("MHGS_DATA/OMIT.txt", "[Equip]\r\n消えた防具\r\n試作メイル\r\n[Cuff]\r\n消えたカフ\r\n試作のカフ\r\n[Jewel]\r\n",
+                                  Encoding.GetEncoding("shift_jis"));
                 MainForm next = Ui.OpenMain(false);
                 Assert.Equal("試作メイル", next.ListOmitEquip[1].Single().Name);
+                Assert.Equal("試作のカフ", next.ListOmitCuff.Single().Name);
                 next.Close();
             });
         }
@@ -187,6 +191,10 @@ namespace MHGS.Tests
                 Ui.Click(find, "buttonExport_Click");
                 Assert.Equal("1\t達人のカフ\t(GX)\t6\t0\t達人+3(0)\t防御-2(0)\t\n1\t試作のカフ\t(未)\t7\t0\t達人+3(0)\t攻撃+3(0)\t\n",
                              File.ReadAllText("d:/export.txt").Replace("\r", ""));
+                // Without drive D the user is told, and the window stays.
+                Directory.Delete("d:", true);
+                Assert.Equal(1, Ui.MessageBoxes(() => Ui.Click(find, "buttonExport_Click")));
+                Assert.False(find.IsDisposed);
                 main.Close();
             });
         }
