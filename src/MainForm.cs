@@ -2013,7 +2013,7 @@ namespace MHGS
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.ComboBox comboBoxNumThreads;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripFixJewel;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemShowComatible;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemShowCompatible;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDelete;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemOmit;
         private System.Windows.Forms.SplitContainer splitContainer;
@@ -2078,7 +2078,7 @@ namespace MHGS
             this.columnHeader29 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader30 = new System.Windows.Forms.ColumnHeader();
             this.contextMenuStripFixJewel = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.ToolStripMenuItemShowComatible = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemShowCompatible = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.buttonDeleteFixEquip = new System.Windows.Forms.Button();
             this.buttonDeleteAllFixEquip = new System.Windows.Forms.Button();
@@ -2406,15 +2406,15 @@ namespace MHGS
 
             // contextMenuStripFixJewel
             this.contextMenuStripFixJewel.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripMenuItemShowComatible,
+            this.ToolStripMenuItemShowCompatible,
             this.ToolStripMenuItemDelete});
             this.contextMenuStripFixJewel.Name = "contextMenuStripFixJewel";
             this.contextMenuStripFixJewel.Size = new System.Drawing.Size(149, 48);
 
-            this.ToolStripMenuItemShowComatible.Name = "ToolStripMenuItemShowComatible";
-            this.ToolStripMenuItemShowComatible.Size = new System.Drawing.Size(148, 22);
-            this.ToolStripMenuItemShowComatible.Text = "互換珠を表示";
-            this.ToolStripMenuItemShowComatible.Click += new System.EventHandler(this.互換珠を表示ToolStripMenuItem_Click);
+            this.ToolStripMenuItemShowCompatible.Name = "ToolStripMenuItemShowCompatible";
+            this.ToolStripMenuItemShowCompatible.Size = new System.Drawing.Size(148, 22);
+            this.ToolStripMenuItemShowCompatible.Text = "互換珠を表示";
+            this.ToolStripMenuItemShowCompatible.Click += new System.EventHandler(this.互換珠を表示ToolStripMenuItem_Click);
 
             this.ToolStripMenuItemDelete.Name = "ToolStripMenuItemDelete";
             this.ToolStripMenuItemDelete.Size = new System.Drawing.Size(148, 22);

@@ -101,7 +101,7 @@ namespace MHGS
     // スキル、防具、装飾品の読み込み、保持クラス
     public class MasterData
     {
-        private const string SKIL_BASE_PATH      = @"dat\SkillBase.xml";    // スキルベースファイルの場所
+        private const string SKILL_BASE_PATH     = @"dat\SkillBase.xml";    // スキルベースファイルの場所
         private const string JEWEL_PATH          = @"dat\Jewel.xml";        // 装飾品ファイルの場所
         private const string CUFF_PATH           = @"dat\SkillCuff.xml";    // 護石ファイルの場所
         private const string EQUIP_HEAD_PATH     = @"dat\EquipHead.xml";    // 頭防具ファイルの場所
@@ -179,7 +179,7 @@ namespace MHGS
         public bool LoadDat(string appPath)
         {
             // スキルベース用
-            _listSkillType = LoadSkillBase(appPath + SKIL_BASE_PATH);
+            _listSkillType = LoadSkillBase(appPath + SKILL_BASE_PATH);
             _listSkill = new List<SkillData>();
             _listSkillNormal = new List<SkillData>();
             _listSkillHiden = new List<SkillData>();

@@ -216,7 +216,7 @@ namespace MHGS
         /// bucket. Jewels carrying no requested skill all share the empty tag and form one bucket
         /// of their own.
         /// </summary>
-        public static List<JewelData> GroupValidSklii(List<JewelData> listJewelData, List<SkillData> listRequest, List<SkillData> listCompile)
+        public static List<JewelData> GroupValidSkill(List<JewelData> listJewelData, List<SkillData> listRequest, List<SkillData> listCompile)
         {
             Dictionary<string, List<JewelData>> dicJewel = new Dictionary<string, List<JewelData>>();
             List<JewelData> listValidJewelData = new List<JewelData>();

@@ -164,7 +164,7 @@ namespace MHGS
             // 秘伝珠は固定珠からのみ。要求スキルを持つ珠をポイントの組み合わせごとに一つへ
             List<JewelData> listJewel = _master.ListJewelNormal.FindAll(j => !ListOmitJewel.Contains(j) && !IsOtherJob(j.Job) && !IsOmitMi(j.Class));
             listJewel = Query.FindValidJewel(listJewel, _listRequest, 1);
-            _listJewel = Query.GroupValidSklii(listJewel, _listRequest, _fixedSet.CompileSkill());
+            _listJewel = Query.GroupValidSkill(listJewel, _listRequest, _fixedSet.CompileSkill());
             _pointJewel = _listJewel.Select(j => Points(j.ListSkillData)).ToArray();
             _pointFixedJewel = new int[_listRequest.Count];
             foreach (JewelData jewel in _fixedSet.ListJewel) { Add(_pointFixedJewel, Points(jewel.ListSkillData)); }
