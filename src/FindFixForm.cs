@@ -437,55 +437,55 @@ namespace MHGS
                 SetEquipList(listView[i], findResult);
             }
             {
-                List<CuffData> findResult2;
-                findResult2 = new List<CuffData>();
+                List<CuffData> findResultCuff;
+                findResultCuff = new List<CuffData>();
                 if (listFindAndSkill.Count > 0)
                 {
-                    findResult2 = Query.FindCuff(this.MasterData.ListCuff, listFindAndSkill, listFindAndSkill.Count);
+                    findResultCuff = Query.FindCuff(this.MasterData.ListCuff, listFindAndSkill, listFindAndSkill.Count);
                     if (listFindOrSkill.Count > 0)
                     {
-                        findResult2 = Query.FindCuff(findResult2, listFindOrSkill, 1);
+                        findResultCuff = Query.FindCuff(findResultCuff, listFindOrSkill, 1);
                     }
                 }
                 else if (listFindOrSkill.Count > 0)
                 {
-                    findResult2 = Query.FindCuff(this.MasterData.ListCuff, listFindOrSkill, 1);
+                    findResultCuff = Query.FindCuff(this.MasterData.ListCuff, listFindOrSkill, 1);
                 }
                 else
                 {
-                    findResult2 = new List<CuffData>();
+                    findResultCuff = new List<CuffData>();
                 }
-                foreach (CuffData x in findResult2)
+                foreach (CuffData x in findResultCuff)
                 {
                     var c = new SkillComparer(listFindAndSkill, listFindOrSkill);
                     x.ListSkillData.Sort(c);
                 }
-                List<JewelData> findResult3;
-                findResult3 = null;
+                List<JewelData> findResultJewel;
+                findResultJewel = null;
                 if (listFindAndSkill.Count > 0)
                 {
-                    findResult3 = Query.FindJewel(this.MasterData.ListJewel, listFindAndSkill, listFindAndSkill.Count);
+                    findResultJewel = Query.FindJewel(this.MasterData.ListJewel, listFindAndSkill, listFindAndSkill.Count);
                     if (listFindOrSkill.Count > 0)
                     {
-                        findResult3 = Query.FindJewel(findResult3, listFindOrSkill, 1);
+                        findResultJewel = Query.FindJewel(findResultJewel, listFindOrSkill, 1);
                     }
                 }
                 else if (listFindOrSkill.Count > 0)
                 {
-                    findResult3 = Query.FindJewel(this.MasterData.ListJewel, listFindOrSkill, 1);
+                    findResultJewel = Query.FindJewel(this.MasterData.ListJewel, listFindOrSkill, 1);
                 }
                 else
                 {
-                    findResult3 = new List<JewelData>();
+                    findResultJewel = new List<JewelData>();
                 }
-                foreach (JewelData x in findResult3)
+                foreach (JewelData x in findResultJewel)
                 {
                     var c = new SkillComparer(listFindAndSkill, listFindOrSkill);
                     x.ListSkillData.Sort(c);
                 }
 
-                this.SetCuffList(listViewCuff, findResult2);
-                this.SetJewelList(listViewJewel, findResult3);
+                this.SetCuffList(listViewCuff, findResultCuff);
+                this.SetJewelList(listViewJewel, findResultJewel);
 
                 Cursor.Current = Cursors.Default;
             }

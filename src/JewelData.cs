@@ -240,10 +240,10 @@ public class JewelData : IComparable<JewelData>, IComparer<string>, IComparer<Je
         string[] ajname = { "朱雀", "白虎", "玄武", "青龍" };
         // Array.Find returns null when nothing matches, so a non-null result means the name
         // contains at least one of the strings.
-        bool abIndex = Array.Find(ajname, (string x) => a.Name.IndexOf(x) >= 0) != null;
-        bool bbIndex = Array.Find(ajname, (string x) => b.Name.IndexOf(x) >= 0) != null;
-        if( abIndex && ! bbIndex ) return -1;
-        else if( !abIndex && bbIndex ) return 1;
+        bool isHidenA = Array.Find(ajname, (string x) => a.Name.IndexOf(x) >= 0) != null;
+        bool isHidenB = Array.Find(ajname, (string x) => b.Name.IndexOf(x) >= 0) != null;
+        if( isHidenA && ! isHidenB ) return -1;
+        else if( !isHidenA && isHidenB ) return 1;
         return a.Name.CompareTo(b.Name);
     }
 }
