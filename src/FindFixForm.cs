@@ -375,8 +375,8 @@ namespace MHGS
             List<EquipData> findResult;
             // Both boxes are DropDownList with items "1" to "13", so Parse only ever sees those
             // strings.
-            int rareMin = int.Parse((string)this.comboBoxRareMin.Text);
-            int rareMax = int.Parse((string)this.comboBoxRareMax.Text);
+            int rareMin = int.Parse(this.comboBoxRareMin.Text);
+            int rareMax = int.Parse(this.comboBoxRareMax.Text);
             // A reversed range is swapped and written back so the boxes show the range actually
             // used. For example, a min of 12 and a max of 5 searches 5 to 12.
             if (rareMin > rareMax)

@@ -861,7 +861,7 @@ namespace MHGS
 
                 // 検索スキルの取得
                 List<SkillData> listRequestSkill = GetRequestSkill();
-                // A new finder gets an empty list here, but an already open one gets null at 778.
+                // A new finder gets an empty list here, but an already open one gets null.
                 // Both then receive the wanted skills as the OR set.
                 _findFixForm.SetFindAnd(new List<SkillData>());
                 _findFixForm.SetFindOr(listRequestSkill);
@@ -945,8 +945,8 @@ namespace MHGS
                 {
                     DateTime equipDT = DateTime.Now;
                     long spanTicks = equipDT.Ticks - _findStartTime.Ticks;
-                    // DateTime ticks are 100 ns, so dividing by 10,000,000 gives whole seconds.
-                    spanTicks = spanTicks / 10000000;
+                    // Dividing ticks by TicksPerSecond gives whole seconds.
+                    spanTicks = spanTicks / TimeSpan.TicksPerSecond;
                     int minute = (int)(spanTicks % 3600 / 60);
                     int second = (int)(spanTicks % 60);
                     labelProgress.Text = String.Format("{0:00}分{1:00}秒", minute, second);
@@ -960,8 +960,8 @@ namespace MHGS
                 // 30 * 400 / 100 = 120 s. While count is 0 the value 9999 ticks rounds to 0 s and
                 // shows as under one minute.
                 long totalTicks = (count == 0) ? 9999 : spanTicks * totalCount / count;
-                spanTicks = spanTicks / 10000000;
-                totalTicks = totalTicks / 10000000;
+                spanTicks = spanTicks / TimeSpan.TicksPerSecond;
+                totalTicks = totalTicks / TimeSpan.TicksPerSecond;
 
                 int hour = (int)(spanTicks / 3600);
                 int minute = (int)(spanTicks % 3600 / 60);
@@ -1307,8 +1307,8 @@ namespace MHGS
             textBoxResult.Text = text;
 
             // Selecting the same row again keeps the column chosen by the click handler.
-            if (_item == (ListViewItem)listViewResult.SelectedItems[0]) { return; }
-            _item = (ListViewItem)listViewResult.SelectedItems[0];
+            if (_item == listViewResult.SelectedItems[0]) { return; }
+            _item = listViewResult.SelectedItems[0];
             // A keyboard or programmatic selection points at column 0, which the drawer treats as
             // whole-row selection.
             _subItem = _item.SubItems[0];

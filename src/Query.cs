@@ -342,8 +342,7 @@ namespace MHGS
             }
             // A null listOr means AND-only matching. If the jewel carries no requested skill,
             // listSkillFound is empty and the whole master list is returned.
-            List<JewelData> listMatchJewel = FindJewel(listJewelMaster, listSkillFound, null);
-            return listMatchJewel;
+            return FindJewel(listJewelMaster, listSkillFound, null);
         }
         public static List<JewelData> FindValidJewel(List<JewelData> listJewel, List<SkillData> listRequestSkill,int pointValid)
         {
@@ -370,8 +369,7 @@ namespace MHGS
                     }
                 }
             }
-            List<JewelData> listValidJewelData = listJewelTemp.FindAll(j => (j.PointValid >= pointValid));
-            return listValidJewelData;
+            return listJewelTemp.FindAll(j => (j.PointValid >= pointValid));
         }
     }
 }

@@ -329,11 +329,10 @@ namespace MHGS
         /// </summary>
         public override string ToString()
         {
-            string t = string.Format("{0}{1}{2}({3})", this.Name,
+            return string.Format("{0}{1}{2}({3})", this.Name,
                                                  this.Point > 0 ? '+' : '-',
                                                  Math.Abs(this.Point),
                                                  this.NeedsPoint);
-            return t;
         }
 
         /// <summary>
