@@ -1719,7 +1719,7 @@ namespace MHGS
                     // Any line starting with '[' ends the current section.
                     if (line.IndexOf('[') == 0) { break; }
                     // Part is not stored in the file; each name goes to the first part list (0 to
-                    // 4) that contains it.
+                    // 4) that contains it, and a name that no part has is skipped.
                     for (i = 0; i < 5; i++)
                     {
                         EquipData data = MasterData.ListEquip[i].Find(o => o.Name == line);
@@ -1729,9 +1729,6 @@ namespace MHGS
                             break;
                         }
                     }
-                    // i reaching 5 means no part had this name, so it is skipped and the rest are
-                    // still read.
-                    if (i == 5) { continue; }
                 }
 
                 // カフ
